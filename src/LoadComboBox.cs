@@ -9,12 +9,12 @@ using System.Web.Mvc;
 namespace SMSApplication.Models.CommonInformation
 {
     /// <summary>
-    /// Builds the SelectList sources for form drop-downs; every method reads the shared static
-    /// contexts, so results reflect whatever those contexts return at call time.
+    /// Builds the SelectList sources for form drop-downs; every method reads new
+    /// contexts, so results reflect the database at call time.
     /// </summary>
     public static class LoadComboBox
     {
-        private static SMSAppDBEntities db=new SMSAppDBEntities();
+        private static SMSAppDBEntities db=>new SMSAppDBEntities();
         public static SelectList LoadAllBranch()
         {
             Dictionary<string,string > item=new Dictionary<string,string >();
@@ -69,7 +69,7 @@ namespace SMSApplication.Models.CommonInformation
         }
 
         //ApplicationDbContext
-        static ApplicationDbContext db1= new ApplicationDbContext();
+        static ApplicationDbContext db1=> new ApplicationDbContext();
         public static SelectList LoadAllZone()
         {
             List<Zone> lstZone=new List<Zone>();

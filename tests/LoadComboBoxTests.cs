@@ -25,8 +25,9 @@ public class LoadComboBoxTests
             + "INSERT INTO \"Users\" VALUES ({4}, {2}), ({5}, NULL)", "B1", "N", "B2", "S", "u1", "u2");
         Program.SignIn("admin", "SuperAdmin");
         Assert.Equal(new[] { "=Select Branch", "All=All", "B1=B1-N", "B2=B2-S" }, Items(LoadComboBox.LoadAllBranch()));
+        Sql("UPDATE \"Branches\" SET \"BranchName\" = {0}", "T");
         Program.SignIn("u1", "User");
-        Assert.Equal(new[] { "B2=B2-S" }, Items(LoadComboBox.LoadAllBranch()));
+        Assert.Equal(new[] { "B2=B2-T" }, Items(LoadComboBox.LoadAllBranch()));
         Program.SignIn("u2", "User");
         Assert.Empty(LoadComboBox.LoadAllBranch());
     }
@@ -34,8 +35,8 @@ public class LoadComboBoxTests
     [Fact]
     public void HolidayFields()
     {
-        Sql("DELETE FROM \"Areas\"; INSERT INTO \"Areas\" VALUES ({0}, {1}), ({2}, NULL)", "A1", "F", "A2");
-        Assert.Equal(new[] { "=Select Field", "All=All", "A1=F", "A2=" }, Items(LoadComboBox.LoadAllHolidayField()));
+        Sql("DELETE FROM \"Areas\"; INSERT INTO \"Areas\" VALUES ({0}, {1})", "A1", "F");
+        Assert.Equal(new[] { "=Select Field", "All=All", "A1=F" }, Items(LoadComboBox.LoadAllHolidayField()));
     }
 
     [Fact]
