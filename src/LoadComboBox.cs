@@ -59,10 +59,7 @@ namespace SMSApplication.Models.CommonInformation
         }
         public static SelectList LoadAllPortNumber()
         {
-              SerialPort serialPort=new SerialPort();
               List<string> lst=SerialPort.GetPortNames().ToList();
-              var x = new Dictionary<string, string>();
-            x.Add("Portno", "portno");
             // Value and text are both the port name; the list is empty when the machine has no
             // serial ports.
             return new SelectList(lst);
